@@ -28,7 +28,7 @@ namespace WpfApplication16
 
             RadDragAndDropManager.AddDragQueryHandler(this.radGridView, this.OnDragQuery);
 
-            RadDragAndDropManager.AddDropInfoHandler(this.radGridView, this.OnDragInfo);
+            RadDragAndDropManager.AddDragInfoHandler(this.radGridView, this.OnDragInfo);
         }
 
 

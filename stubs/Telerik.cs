@@ -93,15 +93,15 @@ namespace Telerik.Windows.Controls.DragDrop
 
     /// <summary>
     /// A left-button move over a row of an element with a drag query handler asks its query handlers,
-    /// runs a WPF drag of the row's item, then tells its drop info handlers how the drag ended.
+    /// runs a WPF drag of the row's item, then tells its drag info handlers how the drag ended.
     /// </summary>
     public static class RadDragAndDropManager
     {
         private static readonly RoutedEvent DragQueryEvent = EventManager.RegisterRoutedEvent(
             "DragQuery", RoutingStrategy.Bubble, typeof(EventHandler<DragDropQueryEventArgs>), typeof(RadDragAndDropManager));
 
-        private static readonly RoutedEvent DropInfoEvent = EventManager.RegisterRoutedEvent(
-            "DropInfo", RoutingStrategy.Bubble, typeof(EventHandler<DragDropEventArgs>), typeof(RadDragAndDropManager));
+        private static readonly RoutedEvent DragInfoEvent = EventManager.RegisterRoutedEvent(
+            "DragInfo", RoutingStrategy.Bubble, typeof(EventHandler<DragDropEventArgs>), typeof(RadDragAndDropManager));
 
         public static void AddDragQueryHandler(UIElement element, EventHandler<DragDropQueryEventArgs> handler)
         {
@@ -110,9 +110,9 @@ namespace Telerik.Windows.Controls.DragDrop
             element.MouseMove += OnMouseMove;
         }
 
-        public static void AddDropInfoHandler(UIElement element, EventHandler<DragDropEventArgs> handler)
+        public static void AddDragInfoHandler(UIElement element, EventHandler<DragDropEventArgs> handler)
         {
-            element.AddHandler(DropInfoEvent, handler);
+            element.AddHandler(DragInfoEvent, handler);
         }
 
         private static void OnMouseMove(object sender, MouseEventArgs e)
@@ -131,7 +131,7 @@ namespace Telerik.Windows.Controls.DragDrop
 
             element.RaiseEvent(new DragDropQueryEventArgs(DragQueryEvent, DragStatus.DragQuery));
             DragDropEffects effects = System.Windows.DragDrop.DoDragDrop(element, row.DataContext, DragDropEffects.All);
-            element.RaiseEvent(new DragDropEventArgs(DropInfoEvent, effects == DragDropEffects.None ? DragStatus.DropCancel : DragStatus.DropComplete));
+            element.RaiseEvent(new DragDropEventArgs(DragInfoEvent, effects == DragDropEffects.None ? DragStatus.DropCancel : DragStatus.DropComplete));
         }
     }
 }
