@@ -150,7 +150,7 @@ namespace WpfApplication16
         {
             // Ids run 0 to count-1. For i = 3: "User 3", Active false (3 % 2 = 1), Approved true (3 %
             // 3 = 0), last login three days before now.
-            data = new ObservableCollection<User>(Enumerable.Range(0, count).Select(i => new User() { Id = i, UserName = "User " + i, Active = i % 2 == 0, Approved = i % 3 == 0, LastLoginDate = DateTime.Now.AddDays(-i) }).ToList());
+            data = new ObservableCollection<User>(Enumerable.Range(0, count).Select(i => new User() { Id = i, UserName = "User " + i, Active = i % 2 == 0, Approved = i % 3 == 0, LastLoginDate = DateTime.Now.AddDays(-i) }));
 
         }
     }
